@@ -268,6 +268,15 @@ namespace Torrimex.Navsuite.SetupProperties
 						case "RadarTargetStretchThreshold":
 							this._RadarTargetStretchSignalThreshold = Convert.ToInt32(sValue);
 							break;
+						case "RadarSweepTimeInMS":
+							this._RadarSweepTimeInMS = Convert.ToInt32(sValue);
+							break;
+						case "RadarMaxTargetsNumber":
+							this._RadarMaxTargetsNumber = Convert.ToInt32(sValue);
+							break;
+						case "RadarTargetsHistoryLengthInSec":
+							this._RadarTargetsHistoryLengthInSec = Convert.ToInt32(sValue);
+							break;
 						case "RadarZeroAzimuth" :
 							this._RadarZeroAzimuth = Convert.ToInt32(sValue);
 							break;
@@ -449,6 +458,9 @@ namespace Torrimex.Navsuite.SetupProperties
 						case "AISTCPAMin":
 							_AISTCPAMin = Convert.ToInt32(sValue);
 							break;
+						case "AISCPAMin":
+							_AISCPAMin = Convert.ToDouble(sValue);
+							break;
 						case "AISDangerousShipAlarm":
 							_AISDangerousShipAlarm = Convert.ToBoolean(sValue);
 							break;
@@ -577,10 +589,6 @@ namespace Torrimex.Navsuite.SetupProperties
 		/// </summary>
 		public Distance TracksMinDistance = Distance.Meters(10);
 		private int _TracksMaxTrackPoints = 2000;
-		/// <summary>
-		/// This setting and the two after it have no case in the loader, so the setters write rows
-		/// that are never read back and these values return to the defaults on each start.
-		/// </summary>
 		private int _RadarSweepTimeInMS = 2000;
 		private int _RadarMaxTargetsNumber = 10;
 		private int _RadarTargetsHistoryLengthInSec = 180;
@@ -1672,8 +1680,6 @@ namespace Torrimex.Navsuite.SetupProperties
 			get {return this._RadarSweepTimeInMS;}
 			set
 			{
-				// The loader has no case for this key, so the saved value is not restored on
-				// reload.
 				this.UpdateSettingsData("RadarSweepTimeInMS", value);
 				this._RadarSweepTimeInMS = value;
                 EventMediatorFacade.Publish(new RadarSweepTimeInMSChangedEventArgs(value));
@@ -1840,9 +1846,8 @@ namespace Torrimex.Navsuite.SetupProperties
 			get { return this._RadarTargetStretchSignalThreshold;}
 			set 
 			{
-				// Saved as "RadarTargetStretchSignalThreshold", while the loader reads
-				// "RadarTargetStretchThreshold", so this value is not restored on reload.
-				this.UpdateSettingsData("RadarTargetStretchSignalThreshold", value);
+				// Saved under "RadarTargetStretchThreshold", the key the loader reads.
+				this.UpdateSettingsData("RadarTargetStretchThreshold", value);
 				this._RadarTargetStretchSignalThreshold = value;
 				EventMediatorFacade.Publish(new RadarTargetStretchSignalThresholdChangedEventArgs(value));
 			}

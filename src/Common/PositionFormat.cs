@@ -1,0 +1,10 @@
+namespace Torrimex.Navsuite.Common
+{
+	/// <summary>
+	/// How a position is shown.
+	/// </summary>
+	public enum PositionFormat
+	{
+		Lat_Lon
+	}
+}

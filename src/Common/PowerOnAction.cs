@@ -1,0 +1,10 @@
+namespace Torrimex.Navsuite.Common
+{
+	/// <summary>
+	/// What the radar does when it is powered on.
+	/// </summary>
+	public enum PowerOnAction
+	{
+		StandBy
+	}
+}

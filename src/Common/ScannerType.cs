@@ -1,0 +1,10 @@
+namespace Torrimex.Navsuite.Common
+{
+	/// <summary>
+	/// The radar scanner fitted.
+	/// </summary>
+	public enum ScannerType
+	{
+		Bicone12
+	}
+}

@@ -1,0 +1,10 @@
+namespace Torrimex.Navsuite.Common
+{
+	/// <summary>
+	/// Whether the simulator drives the vessel.
+	/// </summary>
+	public enum SimulateModeEnum
+	{
+		Off
+	}
+}

@@ -1,0 +1,10 @@
+namespace Torrimex.Navsuite.Common
+{
+	/// <summary>
+	/// Where the SmartCraft speed comes from.
+	/// </summary>
+	public enum SpeedInput
+	{
+		GPS
+	}
+}
