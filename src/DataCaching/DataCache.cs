@@ -37,9 +37,10 @@ namespace Torrimex.Navsuite.DataCaching
 				if(!_DataSets.TryGetValue(dataSetType.FullName, out dataSet))
 				{
 					dataSet = (DataSet) Activator.CreateInstance(dataSetType);
-					if(File.Exists(StoreFile(dataSetType)))
+					string storeFile = StoreFile(dataSetType);
+					if(File.Exists(storeFile))
 					{
-						dataSet.ReadXml(StoreFile(dataSetType));
+						dataSet.ReadXml(storeFile);
 					}
 					_DataSets.Add(dataSetType.FullName, dataSet);
 				}

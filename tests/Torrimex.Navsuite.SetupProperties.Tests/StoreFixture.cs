@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using Torrimex.Navsuite.Data.GlobalData;
@@ -32,10 +31,7 @@ namespace Torrimex.Navsuite.SetupProperties.Tests
 			};
 			for(int i = 0; i < rows.GetLength(0); i++)
 			{
-				NavsuiteGlobalSettings.GlobalSettingsRow row = saved.GlobalSettings.NewGlobalSettingsRow();
-				row.SettingName = rows[i, 0];
-				row.SettingValue = rows[i, 1];
-				saved.GlobalSettings.AddGlobalSettingsRow(row);
+				new UpdateNavsuiteGlobalSettings(rows[i, 0], rows[i, 1]).AccessCache(saved);
 			}
 			saved.WriteXml(StoreFile);
 		}
