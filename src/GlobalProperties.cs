@@ -1571,10 +1571,20 @@ namespace Torrimex.Navsuite.SetupProperties
 			{ 
 				try
 				{
-					// Unlike the music setter, this does not update the media server; a new server
-					// from a video path is only applied on the next reload.
 					UpdateSettingsData("EntertainmentVideoLocation", value);
 					_EntertainmentVideoLibraryLocation = value;
+
+					// As in the music setter, a UNC path sets the media server before the broadcast.
+					if(_EntertainmentVideoLibraryLocation.StartsWith("\\\\"))
+					{
+						string[] parts = _EntertainmentVideoLibraryLocation.Split(new char[] {'\\'});
+						if(parts.Length > 2)
+						{
+							string server = parts[2];
+							MediaServerAvailabilityHandler.Instance.MediaServer = server;
+						}
+					}
+
 					EventMediatorFacade.Publish(new VideoLibraryChangedEventArgs(value));
 				}
 				catch(Exception ex)

@@ -97,15 +97,16 @@ namespace Torrimex.Navsuite.SetupProperties.Tests
 		}
 
 		[Fact]
-		public void MediaServerComesFromAUncMusicPathAndFromAUncVideoPathOnReload()
+		public void MediaServerComesFromAUncMusicOrVideoPathWhenSetAndOnReload()
 		{
 			GlobalProperties.Instance.EntertainmentMusicLibraryLocation = @"\\nas1\music";
 			Assert.Equal("nas1", MediaServerAvailabilityHandler.Instance.MediaServer);
 
 			GlobalProperties.Instance.EntertainmentMusicLibraryLocation = @"C:\music";
 			GlobalProperties.Instance.EntertainmentVideoLibraryLocation = @"\\vids\video";
-			Assert.Equal("nas1", MediaServerAvailabilityHandler.Instance.MediaServer);
+			Assert.Equal("vids", MediaServerAvailabilityHandler.Instance.MediaServer);
 
+			MediaServerAvailabilityHandler.Instance.MediaServer = String.Empty;
 			Refresh(typeof(NavsuiteGlobalSettings).FullName);
 			Assert.Equal("vids", MediaServerAvailabilityHandler.Instance.MediaServer);
 		}
