@@ -914,7 +914,7 @@ namespace Torrimex.Navsuite.SetupProperties
 			}
 		}
 		[EventHandler(typeof(NavigationPositionFormatChangedEventArgs))]
-		private void OnNavigationPositionSource(PositionFormat newFormat)
+		private void OnNavigationPositionFormatChanged(PositionFormat newFormat)
 		{
 			_NavigationPositionFormat = newFormat;
 		}
@@ -1063,9 +1063,9 @@ namespace Torrimex.Navsuite.SetupProperties
 			}
 		}
 		[EventHandler(typeof(NavigationGRIChangedEventArgs))]
-		private void NavigationGRIChanged(short newState)
+		private void NavigationGRIChanged(short newIndex)
 		{
-			_NavigationGRIIndex=newState;
+			_NavigationGRIIndex=newIndex;
 		}
 
 		/// <summary>
@@ -1087,9 +1087,9 @@ namespace Torrimex.Navsuite.SetupProperties
 		/// Subscribe to Loran TDs (Secondary Transmitters) Change events
 		/// </summary>
 		[EventHandler(typeof(NavigationTDsChangedEventArgs))]
-		private void NavigationTDsChanged(string newState)
+		private void NavigationTDsChanged(string newTDs)
 		{
-			_NavigationTDs = newState;
+			_NavigationTDs = newTDs;
 		}
 
 		/// <summary>
